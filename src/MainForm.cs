@@ -100,10 +100,7 @@ namespace DDDLauncher
             try
             {
                 string launchFolder = Path.GetDirectoryName(Application.ExecutablePath);
-                // The existence check is relative to the current directory, while the launch path
-                // is built from the launcher's own folder; the two agree only when started from
-                // that folder.
-                if (File.Exists("DDDGame2.exe"))
+                if (File.Exists(Path.Combine(launchFolder, "DDDGame2.exe")))
                 {
                     Process.Start(launchFolder + "\\" + LAUNCH_COMMAND_SPECIFIC, LAUNCH_ARGS);
                 }

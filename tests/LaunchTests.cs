@@ -27,11 +27,19 @@ namespace DDDLauncher.Tests
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "ddd.ini"), ini);
+            string launcherFolder = AppDomain.CurrentDomain.BaseDirectory;
             if (specificGame)
             {
-                File.WriteAllText(Path.Combine(folder, "DDDGame2.exe"), "");
+                // A copy of the launcher with DDDGame2.exe beside it, away from the current folder.
+                launcherFolder = Path.Combine(folder, "launcher");
+                Directory.CreateDirectory(launcherFolder);
+                foreach (string file in new[] { "DDDLauncher.exe", "INIFileParser.dll", "Game", "DDDGame2" })
+                {
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(launcherFolder, file));
+                }
+                File.WriteAllText(Path.Combine(launcherFolder, "DDDGame2.exe"), "");
             }
-            string launcherPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DDDLauncher.exe");
+            string launcherPath = Path.Combine(launcherFolder, "DDDLauncher.exe");
             using (Process launcher = Start("mono", "\"" + launcherPath + "\"", folder))
             using (Process press = Start("sh", "-c \"" + PressLaunchGame + "\"", folder))
             {
@@ -67,7 +75,7 @@ namespace DDDLauncher.Tests
         }
 
         [Fact]
-        public void StartsDDDGame2WhenItsExeIsInTheCurrentFolder()
+        public void StartsDDDGame2WhenItsExeIsBesideTheLauncher()
         {
             Assert.Equal("DDDGame2 -launcher", GameLog(Launch("", specificGame: true)));
         }
